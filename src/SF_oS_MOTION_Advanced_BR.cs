@@ -73,9 +73,9 @@ public class SF_oS_MOTION_Advanced_BR {
     [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
 	public ushort diagAdv = 0;
 
-    public SF_oS_PROFILE_BasicStatCtrl SF_oS_PROFILE_BasicStatC_3;
+    public SF_oS_PROFILE_BasicStatCtrl SF_oS_PROFILE_BasicStatC_3 = new SF_oS_PROFILE_BasicStatCtrl();
 
-    public SF_oS_PROFILE_BasicReadIO SF_oS_PROFILE_ReadAdvControl;
+    public SF_oS_PROFILE_BasicReadIO SF_oS_PROFILE_ReadAdvControl = new SF_oS_PROFILE_BasicReadIO();
 
     [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static bool __CONST_BOOL_0 = false;
@@ -84,19 +84,19 @@ public class SF_oS_MOTION_Advanced_BR {
 	public static bool __CONST_SAFEBOOL_0 = false;
 
     [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
-	public static byte __CONST_SAFEBYTE_1;
+	public static byte __CONST_SAFEBYTE_1 = 1;
 
     [__FieldAttribute(FieldType.Constant, 4, 0, 0, false)]
-	public static byte __CONST_SAFEBYTE_4;
+	public static byte __CONST_SAFEBYTE_4 = 4;
 
     [__FieldAttribute(FieldType.Constant, 5, 0, 0, false)]
-	public static byte __CONST_SAFEBYTE_5;
+	public static byte __CONST_SAFEBYTE_5 = 5;
 
     [__FieldAttribute(FieldType.Constant, 51, 0, 0, false)]
-	public static uint __CONST_SAFEDWORD_51;
+	public static uint __CONST_SAFEDWORD_51 = 51;
 
     [__FieldAttribute(FieldType.Constant, -1, 0, 0, false)]
-	public static short __CONST_SAFEINT_M1;
+	public static short __CONST_SAFEINT_M1 = -1;
 
     [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static ushort __CONST_WORD_0 = 0;
