@@ -49,8 +49,8 @@ public class SF_oS_PROFILE_BasicStatCtrl {
     /// <summary>
     /// While active and the axis reports status byte S_StatusID: Ready with DiagCode 16#8000, the
     /// control bits written to control byte S_ControlID (bits 4 and 7 stay 0) and status bits 0-5
-    /// read back. Active without that byte: Error with 16#C001. Inactive: DiagCode 0. Neither
-    /// writes, and both leave the status bits FALSE.
+    /// read back. Active without that byte: Error with 16#C001. Inactive: DiagCode 0. In those two
+    /// cases it writes nothing and its status bits are FALSE.
     /// </summary>
     public void __SF_oS_PROFILE_BasicStatCtrl() {
         SafeDrive axis = Activate ? SafeDrive.Find(S_ProfileID, S_InstanceID, S_StatusID) : null;
